@@ -10,6 +10,7 @@ public class GameTests {
         GameObject dude = new GameObject();
         DudeScript script = new DudeScript { gameObject = dude };
         Frames(script, 3);
+        Assert.Equal(DudeScript.DudeState.Idle, script.State);
         script.ChangeMoving();
         Frames(script, 3);
         Assert.Equal(DudeScript.DudeState.Move, script.State);
